@@ -661,9 +661,9 @@ namespace Loto6Analyzer {
 		private void printPage(object sender, PrintPageEventArgs e) {
 			// The page origin starts at the printer's hard margin, so the margin is subtracted to
 			// keep the slip positions measured from the paper edge. The user adjustments from the
-			// config are added on top.
-			float xStart = 4f - printerMarginX + _configData.YAdjust;
-			float y = 39.05f - printerMarginY + _configData.XAdjust;
+			// config move the print right (XAdjust) and up (YAdjust).
+			float xStart = 4f - printerMarginX + _configData.XAdjust;
+			float y = 39.05f - printerMarginY - _configData.YAdjust;
 			// This indexes _selectedNumberSets from the start number chosen in the print dialog,
 			// which is given the current set count.
 			for (int i = 0, idx = printStartIdx; i < printCount; i++, idx++) {
