@@ -42,7 +42,6 @@ namespace Loto6Analyzer
             this.startNumber.Name = "startNumber";
             this.startNumber.Size = new System.Drawing.Size(48, 19);
             this.startNumber.TabIndex = 1;
-            this.startNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.startNumber.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.startNumber.ValueChanged += new System.EventHandler(this.startNumber_ValueChanged);
             // 
@@ -61,7 +60,6 @@ namespace Loto6Analyzer
             this.printCount.Name = "printCount";
             this.printCount.Size = new System.Drawing.Size(48, 19);
             this.printCount.TabIndex = 3;
-            this.printCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.printCount.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // okButton
