@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -23,17 +24,13 @@ namespace Loto6Analyzer.Tests
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
                     Call(form, "drawResults", g);
-                Color[] row1 = new Color[Loto6Analyzer.MAX_NUMBER + 1];
-                for (int n = 1; n <= Loto6Analyzer.MAX_NUMBER; n++)
-                {
-                    int x = (int)(Loto6Analyzer.CELL_LEFTEND + Loto6Analyzer.CELL_WIDTH * (n - 0.5f));
-                    row1[n] = bitmap.GetPixel(x, (int)(Loto6Analyzer.CELL_HEIGHT * 0.5f));
-                }
-                Assert.Equal(Loto6Analyzer.NumberBrush.Color.ToArgb(), row1[27].ToArgb());
-                Assert.Equal(Loto6Analyzer.BonusBrush.Color.ToArgb(), row1[39].ToArgb());
-                Assert.Equal(Loto6Analyzer.BgBrush.Color.ToArgb(), row1[1].ToArgb());
-                int xOf1 = (int)(Loto6Analyzer.CELL_LEFTEND + Loto6Analyzer.CELL_WIDTH * 0.5f);
-                Assert.Equal(Loto6Analyzer.NumberBrush.Color.ToArgb(), bitmap.GetPixel(xOf1, (int)(Loto6Analyzer.CELL_HEIGHT * 2.5f)).ToArgb());
+                Func<int, int, int> cell = (row, n) => bitmap.GetPixel(
+                    (int)(Loto6Analyzer.CELL_LEFTEND + Loto6Analyzer.CELL_WIDTH * (n - 0.5f)),
+                    (int)(Loto6Analyzer.CELL_HEIGHT * (row + 0.5f))).ToArgb();
+                Assert.Equal(Loto6Analyzer.NumberBrush.Color.ToArgb(), cell(0, 27));
+                Assert.Equal(Loto6Analyzer.BonusBrush.Color.ToArgb(), cell(0, 39));
+                Assert.Equal(Loto6Analyzer.BgBrush.Color.ToArgb(), cell(0, 1));
+                Assert.Equal(Loto6Analyzer.NumberBrush.Color.ToArgb(), cell(2, 1));
             }
 
             // Number 13: one hit in draw 1, one bonus, two draws since.
