@@ -74,13 +74,18 @@ namespace Loto6Analyzer.Tests
         }
 
         [Fact]
-        public void MissingCsvLeavesEditAndReloadDisabled()
+        public void MissingCsvLeavesEditAndReloadDisabledAndTheNumberListEmpty()
         {
             Loto6Analyzer form = new Loto6Analyzer();
 
             Assert.Equal("Loto6Analyzer", form.Text);
             Assert.False(Get<ToolStripMenuItem>(form, "editCSVToolStripMenuItem").Enabled);
             Assert.False(Get<ToolStripMenuItem>(form, "reloadCSVToolStripMenuItem").Enabled);
+            // A click, its timer tick and a double click on the empty list select nothing and do nothing.
+            Call(form, "numberList_MouseClick", null, null);
+            Call(form, "numberDialogTimer_Tick", null, EventArgs.Empty);
+            Call(form, "numberList_MouseDoubleClick", null, null);
+            Assert.Equal(0, Get<int>(form, "_selectCount"));
         }
     }
 }

@@ -45,6 +45,38 @@ namespace Loto6Analyzer.Tests
         }
 
         [Fact]
+        public void SaveAndUpdateKeepToTheirEntryWhenTheSortMovesIt()
+        {
+            Loto6Analyzer form = new Loto6Analyzer();
+            // Two entries saved in the same second, and one dated ahead of this clock.
+            DateTime second = DateTime.Now.Date;
+            foreach (int number in new[] { 3, 4, 9 }) {
+                VoteLogItem item = new VoteLogItem();
+                item.LotteryNumber = number;
+                item.Date = number == 9 ? DateTime.Now.AddDays(1) : second;
+                item.NumberSets = new List<SelectedNumberSet> { new SelectedNumberSet(new[] { 1, 2, 3, 4, 5, number }) };
+                Log(form).Add(item);
+            }
+            TextBox lotteryNumber = Get<TextBox>(form, "lotteryNumber");
+
+            // The saved entry sorts before the one dated ahead; the update goes to the saved one.
+            AddSet(form, 10, 20, 30, 40, 41, 43);
+            lotteryNumber.Text = "5";
+            Call(form, "saveButton_Click", null, EventArgs.Empty);
+            AddSet(form, 7, 8, 9, 10, 11, 12);
+            Call(form, "updateButton_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { 3, 4, 5, 9 }, Log(form).Select(item => item.LotteryNumber));
+            Assert.Equal(2, Log(form)[2].NumberSets.Count);
+
+            // Renumbering the first entry moves it after the other one of its second.
+            Set(form, "_voteLogIndex", 0);
+            lotteryNumber.Text = "8";
+            Call(form, "updateButton_Click", null, EventArgs.Empty);
+            Call(form, "updateButton_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { 4, 8, 5, 9 }, Log(form).Select(item => item.LotteryNumber));
+        }
+
+        [Fact]
         public void SelectDialogShowsEachSetsPrizeAgainstTheDraw()
         {
             WriteThreeDraws();

@@ -90,9 +90,9 @@ namespace Loto6Analyzer {
 			string configPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\loto6Config.xml";
 			try {
 				XmlSerializer serializer = new XmlSerializer(typeof(Loto6Config));
-				FileStream fs = new FileStream(configPath, FileMode.Open);
-				_configData = (Loto6Config)serializer.Deserialize(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(configPath, FileMode.Open)) {
+					_configData = (Loto6Config)serializer.Deserialize(fs);
+				}
 			} catch {
 				_configData = new Loto6Config();
 			}
@@ -265,11 +265,11 @@ namespace Loto6Analyzer {
 				return;
 			}
 			try {
-				WebClient client = new WebClient();
 				// The download overwrites the file at CsvPath and then reloads it. Any failure
-				// clears the current path.
-				client.DownloadFile(_configData.CsvUrl, _configData.CsvPath);
-				client.Dispose();
+				// clears the current path and says so.
+				using (WebClient client = new WebClient()) {
+					client.DownloadFile(_configData.CsvUrl, _configData.CsvPath);
+				}
 				if (loadCsv(_configData.CsvPath)) {
 					SetCsvPath(_configData.CsvPath);
 				} else {
@@ -277,6 +277,7 @@ namespace Loto6Analyzer {
 				}
 			} catch {
 				SetCsvPath("");
+				MessageBox.Show("CSVのダウンロードまたは読み込みに失敗しました。", "Download Error");
 			}
 		}
 
@@ -535,6 +536,9 @@ namespace Loto6Analyzer {
 			numberDialogTimer.Stop();
 			numberDialogTimer.Enabled = false;
 
+			if (numberList.SelectedIndex < 0) {
+				return;
+			}
 			NumberItem item = _numberInfos[numberList.SelectedIndex];
 			_numberDialog.Left = this.Left + (this.Width - _numberDialog.Width)/2;
 			_numberDialog.Top = this.Top + (this.Height - _numberDialog.Height)/2;
@@ -555,6 +559,9 @@ namespace Loto6Analyzer {
 			numberDialogTimer.Stop();
 			numberDialogTimer.Enabled = false;
 
+			if (numberList.SelectedIndex < 0) {
+				return;
+			}
 			NumberItem item = _numberInfos[numberList.SelectedIndex];
 			if (!(_selected[item.Number - 1])) {
 				// A double click on a number that is not picked does nothing once six are chosen,
@@ -744,7 +751,9 @@ namespace Loto6Analyzer {
 			// The log is kept sorted after every add or update.
 			_voteLog.Items.Sort(VoteLogItem.CompareVoteLogItemLo2Hi);
 			if (this.saveVoteLog(this)) {
-				this._voteLogIndex = _voteLog.Items.Count - 1;
+				// The sort may have put the new entry anywhere; IndexOf finds this very object, as
+				// VoteLogItem does not override Equals(object).
+				this._voteLogIndex = _voteLog.Items.IndexOf(voteLogItem);
 				this.updateButton.Enabled = true;
 			}
 		}
@@ -792,7 +801,9 @@ namespace Loto6Analyzer {
 					this._voteLog.Items[_voteLogIndex].NumberSets.Add(set.Clone());
 				}
 				this._voteLog.Items[_voteLogIndex].LotteryNumber = lotteryNumber;
+				VoteLogItem updated = this._voteLog.Items[_voteLogIndex];
 				_voteLog.Items.Sort(VoteLogItem.CompareVoteLogItemLo2Hi);
+				_voteLogIndex = _voteLog.Items.IndexOf(updated);
 			}
 			// Every branch that reaches this line writes the whole log back to VoteLogPath.
 			this.saveVoteLog(this);
