@@ -19,7 +19,7 @@ namespace Loto6Analyzer.Tests
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         protected static readonly string Dir = Path.GetDirectoryName(typeof(Loto6Analyzer).Assembly.Location);
         protected static readonly string ResultsCsv = Path.Combine(Dir, "results.csv");
-        private static readonly string[] Written = { "results.csv", "other.csv", "loto6Config.xml", "voteLog.xml" };
+        private static readonly string[] Written = { "results.csv", "other.csv", "other.xml", "loto6Config.xml", "voteLog.xml" };
 
         protected FormTest()
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -74,6 +75,26 @@ namespace Loto6Analyzer.Tests
             Call(form, "updateButton_Click", null, EventArgs.Empty);
             Call(form, "updateButton_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { 4, 8, 5, 9 }, Log(form).Select(item => item.LotteryNumber));
+        }
+
+        [Fact]
+        public void AnotherVoteLogPathLeavesNoEntryToUpdate()
+        {
+            Loto6Analyzer form = new Loto6Analyzer();
+            AddSet(form, 1, 2, 3, 4, 5, 6);
+            Get<TextBox>(form, "lotteryNumber").Text = "5";
+            Call(form, "saveButton_Click", null, EventArgs.Empty);
+            // The setup dialog names a log file that does not exist yet and closes with OK.
+            ConfigDialog dialog = Get<ConfigDialog>(form, "_configDialog");
+            dialog.Shown += delegate {
+                dialog.Config.VoteLogPath = Path.Combine(Dir, "other.xml");
+                dialog.DialogResult = DialogResult.OK;
+            };
+            Call(form, "setupToolStripMenuItem_Click", null, EventArgs.Empty);
+
+            Call(form, "updateButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Log(form));
+            Assert.False(Get<Button>(form, "updateButton").Enabled);
         }
 
         [Fact]

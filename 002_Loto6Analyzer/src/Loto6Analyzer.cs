@@ -113,9 +113,9 @@ namespace Loto6Analyzer {
 			}
 			try {
 				XmlSerializer serializer = new XmlSerializer(typeof(VoteLogItems));
-				FileStream fs = new FileStream(_configData.VoteLogPath, FileMode.Open);
-				_voteLog = (VoteLogItems)serializer.Deserialize(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(_configData.VoteLogPath, FileMode.Open)) {
+					_voteLog = (VoteLogItems)serializer.Deserialize(fs);
+				}
 			} catch {
 				_voteLog = new VoteLogItems();
 			}
@@ -601,11 +601,14 @@ namespace Loto6Analyzer {
 					}
 				}
 				if (!(_configData.VoteLogPath.Equals(prevVoteLog))) {
+					// A loaded entry's index belongs to the old log, so the link to it is dropped.
+					_voteLogIndex = -1;
+					this.updateButton.Enabled = false;
 					try {
 						XmlSerializer serializer = new XmlSerializer(typeof(VoteLogItems));
-						FileStream fs = new FileStream(_configData.VoteLogPath, FileMode.Open);
-						_voteLog = (VoteLogItems)serializer.Deserialize(fs);
-						fs.Close();
+						using (FileStream fs = new FileStream(_configData.VoteLogPath, FileMode.Open)) {
+							_voteLog = (VoteLogItems)serializer.Deserialize(fs);
+						}
 					} catch {
 						_voteLog = new VoteLogItems();
 					}
