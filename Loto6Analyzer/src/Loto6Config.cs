@@ -8,7 +8,7 @@ using System.Reflection;
 namespace Loto6Analyzer
 {
     // プロパティグリッドを使って独自エディットした時にプロパティがソートされてしまう問題への対処
-    [TypeConverter(typeof(Loto5ConfigTypeConverter))]
+    [TypeConverter(typeof(Loto6ConfigTypeConverter))]
     public class Loto6Config
     {
         // メンバー
@@ -198,7 +198,7 @@ namespace Loto6Analyzer
     }
 
     // プロパティを決まった順序に並べて返すTypeConverter
-    internal class Loto5ConfigTypeConverter : TypeConverter
+    internal class Loto6ConfigTypeConverter : TypeConverter
     {
         // Overrides the GetProperties method to return the properties in a fixed order
         public override System.ComponentModel.PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
