@@ -57,9 +57,7 @@ namespace Loto6Analyzer
             str = item.Date.ToString("yyyy/MM/dd HH:mm:ss  ");
             str += "第" + item.LotteryNumber.ToString("D") + "回";
 
-            int count;
-            count = item.NumberSets.Count;
-            str += "  " + count.ToString("D") + "セット選択";
+            str += "  " + item.NumberSets.Count.ToString("D") + "セット選択";
 
             return str;
         }
